@@ -1,0 +1,9 @@
+namespace AutoMate.Plugins.PowerShell
+{
+	/// <summary>
+	/// The PowerShell plug-in
+	/// </summary>
+	public class PowerShellPlugin
+	{
+	}
+}
